@@ -12,12 +12,14 @@ namespace Sitecore.Support.Analytics.Pipelines.Automation
     {
         public override void Process(AutomationArgs args)
         {
+            bool started = false;
             try
             {
                 string userName = args.AutomationStatesRow.UserName;
 
                 if (string.IsNullOrEmpty(userName))
                 {
+                    started = true;
                     base.Process(args);
                     return;
                 }
@@ -25,10 +27,11 @@ namespace Sitecore.Support.Analytics.Pipelines.Automation
                 // Disposing the switcher restores the previous user once the commands finish.
                 using (new UserSwitcher(userName, true))
                 {
+                    started = true;
                     base.Process(args);
                 }
             }
-            catch (Exception)
+            catch (Exception) when (!started)
             {
                 // If reading the user or switching fails, the commands still run under the current
                 // account.

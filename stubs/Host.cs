@@ -1,4 +1,4 @@
-// Plain stand-in for the host platform, not available here: only the members the patch calls.
+// Plain stand-in for the host platform.
 using System;
 
 namespace Sitecore.Analytics.Pipelines.Automation
